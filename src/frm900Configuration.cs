@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Text;
 using ZedGraph;
-using PeakReader;
-using Super882.Properties;
 
 namespace Super882 {
 public partial class frm900Configuration : Form 

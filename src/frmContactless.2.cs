@@ -171,7 +171,7 @@ namespace Super882
                     // in the REQUESTB answer read in button90_Click: bit rates at byte 10 and
                     // frame size at byte 11.
                     frmMain.CoRMain.PutMessage("ATQB: 0x" + Utility.DecodeHexList(Link882.cs_rcvBuffer, 1, 12), 2);
-                    frmMain.CoRMain.PutMessage("ATTRIB Response: 0x" + Utility.DecodeHexList(Link882.cs_rcvBuffer, Link882.cs_rcvBufferLen, 1), 2);
+                    frmMain.CoRMain.PutMessage("ATTRIB Response: 0x" + Utility.DecodeHexList(Link882.cs_rcvBuffer, Link882.cs_rcvBufferLen - 1, 1), 2);
                     if ((Link882.cs_rcvBuffer[10] & 0x0F) == 0x00)
                     {
                         frmMain.CoRMain.PutMessage("PCD->PICC only bit rate 106 kbit/s supported", 2);

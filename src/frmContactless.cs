@@ -10,6 +10,27 @@ namespace Super882
 {
     public partial class frmContactless : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// Count of the leading bytes of the static sndBuffer that the next command sends.
+        /// </summary>
+        public static int sndBufferLen;
+        private byte[] uidArray = new byte[4];
+        private byte[] pupiArray = new byte[4];
+        /// <summary>
+        /// Maximum frame size in bytes for each FSCI code 0 to 15; the codes above 12 are read as
+        /// 12.
+        /// </summary>
+        public int[] fscArray = { 16, 24, 32, 40, 48, 64, 96, 128, 256, 512, 1024, 2048, 4096, 4096, 4096, 4096 };
+        private int DontExecuteTextChange = 0;
+        private int DontExecuteTextChange2 = 0;
+        private string keyString = "";
+        private Log AddLOG = new Log();
+
+        public frmContactless()
+        {
+            InitializeComponent();
+        }
+
         private void frmContactless_Load(object sender, EventArgs e)
         {
             //build combo box for block number

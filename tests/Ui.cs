@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Super882;
+
+namespace Super882.Tests
+{
+    /// <summary>
+    /// The running program: frmMain started on a thread of its own, as Program.Main starts it, on
+    /// the first run after its ini files are removed. Each test's body runs on that thread.
+    /// </summary>
+    public static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static frmMain Main;
+        static string dialogFile;
+
+        static Ui()
+        {
+            foreach (string ini in new[] { "Pcd.ini", "Config.ini", "Keys.ini" })
+                File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini));
+            ManualResetEvent started = new ManualResetEvent(false);
+            frmMain window = null;
+            Thread thread = new Thread(() =>
+            {
+                window = new frmMain();
+                window.Show();
+                started.Set();
+                Application.Run(window);
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            started.WaitOne();
+            Main = window;
+        }
+
+        /// <summary>
+        /// Runs body on the program's thread and returns the text of each message box it showed,
+        /// which are closed as a user would close them. A file dialog gets the file named by
+        /// ChooseFile.
+        /// </summary>
+        public static List<string> Run(Action body)
+        {
+            List<string> boxes = new List<string>();
+            ExceptionDispatchInfo error = null;
+            Main.Invoke((MethodInvoker)delegate
+            {
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+                closer.Tick += delegate { Answer(boxes); };
+                closer.Start();
+                try { body(); }
+                catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
+                finally { closer.Dispose(); }
+            });
+            if (error != null)
+                error.Throw();
+            return boxes;
+        }
+
+        static void Answer(List<string> boxes)
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    boxes.Add((string)Get(form, "msgbox_text"));
+                    form.Close();
+                }
+                else if (form.GetType().Name == "DialogForm")
+                {
+                    object dialog = Get(form, "owner");
+                    ((ComboBox)Get(dialog, "fileNameComboBox")).Text = dialogFile;
+                    ((Button)Get(dialog, "openSaveButton")).PerformClick();
+                }
+            }
+        }
+
+        public static void ChooseFile(string path)
+        {
+            dialogFile = Path.GetFullPath(path);
+        }
+
+        public static object Get(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)Get(owner, name);
+        }
+
+        public static void Click(object form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        public static void Set(object form, string box, string text)
+        {
+            Get<Control>(form, box).Text = text;
+        }
+
+        public static List<string> Messages()
+        {
+            return Get<ListView>(Main, "lvMessages").Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
+        }
+
+        /// <summary>
+        /// Runs body and returns the message lines it added.
+        /// </summary>
+        public static List<string> NewMessages(Action body)
+        {
+            int before = Messages().Count;
+            body();
+            return Messages().Skip(before).ToList();
+        }
+
+        /// <summary>
+        /// Writes one key of Config.ini and reads the settings again, as the next start would.
+        /// </summary>
+        public static void Config(string key, string value)
+        {
+            Param.init.IniWriteValue("CONFIG", key, value);
+            Param.GetParam();
+        }
+
+        public static void Connect()
+        {
+            if (Main.miConnect.Enabled)
+                Main.miConnect.PerformClick();
+        }
+
+        public static void Disconnect()
+        {
+            if (Main.miDisconnect.Enabled)
+                Main.miDisconnect.PerformClick();
+        }
+
+        public static void Menu(string item)
+        {
+            Get<MenuItem>(Main, item).PerformClick();
+        }
+    }
+}
