@@ -22,7 +22,7 @@ namespace Super882
         /// </summary>
         public void IniWriteValue(string Section, string Key, string Value)
         {
-            List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path) : new string[0]);
+            List<string> lines = ReadLines(path);
             int end;
             int line = FindKey(lines, Section, Key, out end);
 
@@ -44,12 +44,26 @@ namespace Super882
         /// </summary>
         public string IniReadValue(string Section, string Key)
         {
-            if (!File.Exists(path))
-                return "";
-            List<string> lines = new List<string>(File.ReadAllLines(path));
+            List<string> lines = ReadLines(path);
             int end;
             int line = FindKey(lines, Section, Key, out end);
             return line < 0 ? "" : lines[line].Substring(lines[line].IndexOf('=') + 1).Trim();
+        }
+
+        /// <summary>
+        /// The file's lines, none when it can't be read. A read is tried rather than File.Exists,
+        /// which under Mono doesn't map the backslashes of a path.
+        /// </summary>
+        static List<string> ReadLines(string path)
+        {
+            try
+            {
+                return new List<string>(File.ReadAllLines(path));
+            }
+            catch (IOException)
+            {
+                return new List<string>();
+            }
         }
 
         /// <summary>

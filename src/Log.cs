@@ -94,7 +94,7 @@ namespace Super882
                 if (!System.IO.Directory.Exists("LOG"))
                     System.IO.Directory.CreateDirectory("LOG");
 
-                System.IO.File.Delete("LOG\\" + filepath);
+                System.IO.File.Delete("LOG/" + filepath);
                 MessageBox.Show("File " + filepath + " deleted.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 

@@ -32,7 +32,7 @@ namespace Super882
         {
             // The defaults are written only when the file does not exist. A file that exists but
             // lacks a key is not repaired here.
-            if (!File.Exists(@"O:\#FIRMWARE#\ACT\ACTIVITY.act"))
+            if (!File.Exists(@"O:/#FIRMWARE#/ACT/ACTIVITY.act"))
             {
                 activityFile.IniWriteValue("ACT", "MACLEN", "0");
                 activityFile.IniWriteValue("ACT", "ACTLEN", "0");

@@ -58,8 +58,8 @@ namespace Super882
         private System.Windows.Forms.MenuItem miLog;
         private System.Windows.Forms.MenuItem miOpenLog;
         private System.Windows.Forms.MenuItem miDeleteLog;
-        private System.Windows.Forms.ListView lvMessages;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ListBox lstMessages;
+        private System.Collections.Generic.List<Color> lineColors = new System.Collections.Generic.List<Color>();
 
         public frmMain()
         {
@@ -94,8 +94,7 @@ namespace Super882
             this.miLog = new System.Windows.Forms.MenuItem();
             this.miOpenLog = new System.Windows.Forms.MenuItem();
             this.miDeleteLog = new System.Windows.Forms.MenuItem();
-            this.lvMessages = new System.Windows.Forms.ListView();
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
+            this.lstMessages = new System.Windows.Forms.ListBox();
             this.SuspendLayout();
             // 
             // mainMenu1
@@ -173,26 +172,22 @@ namespace Super882
             this.miDeleteLog.Text = "Delete log";
             this.miDeleteLog.Click += new System.EventHandler(this.miDeleteLog_Click);
             // 
-            // lvMessages
+            // lstMessages
             // 
-            this.lvMessages.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-                this.columnHeader1});
-            this.lvMessages.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lvMessages.FullRowSelect = true;
-            this.lvMessages.Name = "lvMessages";
-            this.lvMessages.TabIndex = 0;
-            this.lvMessages.View = System.Windows.Forms.View.Details;
-            // 
-            // columnHeader1
-            // 
-            this.columnHeader1.Text = "Messages";
-            this.columnHeader1.Width = 2000;
+            this.lstMessages.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lstMessages.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+            this.lstMessages.HorizontalScrollbar = true;
+            this.lstMessages.HorizontalExtent = 3000;
+            this.lstMessages.IntegralHeight = false;
+            this.lstMessages.Name = "lstMessages";
+            this.lstMessages.TabIndex = 0;
+            this.lstMessages.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.lstMessages_DrawItem);
             // 
             // frmMain
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
             this.ClientSize = new System.Drawing.Size(800, 500);
-            this.Controls.Add(this.lvMessages);
+            this.Controls.Add(this.lstMessages);
             this.Menu = this.mainMenu1;
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -212,9 +207,18 @@ namespace Super882
                 Invoke(new Action<string, int>(PutMessage), Message, tf);
                 return;
             }
-            ListViewItem item = lvMessages.Items.Add(Message);
-            item.ForeColor = messageColors[tf];
-            item.EnsureVisible();
+            lineColors.Add(messageColors[tf]);
+            lstMessages.Items.Add(Message);
+            lstMessages.TopIndex = lstMessages.Items.Count - 1;
+        }
+
+        private void lstMessages_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
+        {
+            if (e.Index < 0)
+                return;
+            e.DrawBackground();
+            using (Brush brush = new SolidBrush(lineColors[e.Index]))
+                e.Graphics.DrawString((string)lstMessages.Items[e.Index], e.Font, brush, e.Bounds.Location);
         }
 
         public void PutMessage(string Message, MessageType type)

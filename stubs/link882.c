@@ -353,7 +353,7 @@ static int handle(int cmd, const unsigned char *s, int len, unsigned char *out, 
         if (!b_powered() || b_state != READY || memcmp(pupi, atqb + 1, 4))
             return NO_TAG;
         b_state = PROTOCOL;
-        out[0] = 0x00;
+        out[0] = 0x10;      /* MBLI 1, CID 0 */
         *out_len = 1;
         return OK;
     case 0x53: /* PICC_HALTB: PUPI */
@@ -379,7 +379,7 @@ static int handle(int cmd, const unsigned char *s, int len, unsigned char *out, 
             b_state = PROTOCOL;
             out[0] = 0x71;
             memcpy(out + 1, atqb, sizeof atqb);
-            out[13] = 0x00;
+            out[13] = 0x10;
             *out_len = 14;
             return OK;
         }

@@ -7,9 +7,23 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Super882;
+using Xunit;
 
 namespace Super882.Tests
 {
+    /// <summary>
+    /// Every test class shares the running program, and the program closes after the last test.
+    /// </summary>
+    [CollectionDefinition("Program")]
+    public class ProgramCollection : ICollectionFixture<ProgramCollection>, IDisposable
+    {
+        public void Dispose()
+        {
+            Ui.Main.Invoke((MethodInvoker)delegate { Ui.Main.Close(); });
+            Ui.Thread.Join();
+        }
+    }
+
     /// <summary>
     /// The running program: frmMain started on a thread of its own, as Program.Main starts it, on
     /// the first run after its ini files are removed. Each test's body runs on that thread.
@@ -19,7 +33,9 @@ namespace Super882.Tests
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         public static frmMain Main;
+        public static Thread Thread;
         static string dialogFile;
+        static readonly List<string> boxes = new List<string>();
 
         static Ui()
         {
@@ -27,33 +43,31 @@ namespace Super882.Tests
                 File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ini));
             ManualResetEvent started = new ManualResetEvent(false);
             frmMain window = null;
-            Thread thread = new Thread(() =>
+            Thread = new Thread(() =>
             {
                 window = new frmMain();
                 window.Show();
                 started.Set();
                 Application.Run(window);
             });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
+            Thread.IsBackground = true;
+            Thread.SetApartmentState(ApartmentState.STA);
+            Thread.Start();
             started.WaitOne();
             Main = window;
         }
 
         /// <summary>
-        /// Runs body on the program's thread and returns the text of each message box it showed,
-        /// which are closed as a user would close them. A file dialog gets the file named by
-        /// ChooseFile.
+        /// Runs body on the program's thread. Message boxes it shows are closed as a user would
+        /// close them, and a file dialog gets the file named by ChooseFile.
         /// </summary>
-        public static List<string> Run(Action body)
+        public static void Run(Action body)
         {
-            List<string> boxes = new List<string>();
             ExceptionDispatchInfo error = null;
             Main.Invoke((MethodInvoker)delegate
             {
                 System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
-                closer.Tick += delegate { Answer(boxes); };
+                closer.Tick += delegate { Answer(); };
                 closer.Start();
                 try { body(); }
                 catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
@@ -61,10 +75,19 @@ namespace Super882.Tests
             });
             if (error != null)
                 error.Throw();
-            return boxes;
         }
 
-        static void Answer(List<string> boxes)
+        /// <summary>
+        /// Runs body, inside Run, and returns the text of each message box it showed.
+        /// </summary>
+        public static List<string> Boxes(Action body)
+        {
+            int before = boxes.Count;
+            body();
+            return boxes.Skip(before).ToList();
+        }
+
+        static void Answer()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
@@ -77,7 +100,8 @@ namespace Super882.Tests
                 {
                     object dialog = Get(form, "owner");
                     ((ComboBox)Get(dialog, "fileNameComboBox")).Text = dialogFile;
-                    ((Button)Get(dialog, "openSaveButton")).PerformClick();
+                    Button open = (Button)Get(dialog, "openSaveButton");
+                    form.BeginInvoke((MethodInvoker)delegate { open.PerformClick(); });
                 }
             }
         }
@@ -89,7 +113,10 @@ namespace Super882.Tests
 
         public static object Get(object owner, string name)
         {
-            return owner.GetType().GetField(name, Any).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, Any) == null)
+                type = type.BaseType;
+            return type.GetField(name, Any).GetValue(owner);
         }
 
         public static T Get<T>(object owner, string name)
@@ -109,7 +136,7 @@ namespace Super882.Tests
 
         public static List<string> Messages()
         {
-            return Get<ListView>(Main, "lvMessages").Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
+            return Get<ListBox>(Main, "lstMessages").Items.Cast<string>().ToList();
         }
 
         /// <summary>
