@@ -3,26 +3,39 @@ using System.Windows.Forms;
 
 namespace Super882
 {
-    // The screens that Link882's callbacks reach through frmMain, each with only the members those
-    // callbacks call, showing what it is given.
-
-    public class frmProduction : Form
+    /// <summary>
+    /// Base of the screens that Link882's callbacks reach through frmMain: a status line and, for
+    /// those that show progress, a progress bar. Each screen below has only the members those
+    /// callbacks call.
+    /// </summary>
+    public class frmStatusScreen : Form
     {
-        private ProgressBar pbprog = new ProgressBar();
-        private Label lblStatus = new Label();
+        protected Label lblStatus = new Label();
+        protected ProgressBar pbprog = new ProgressBar();
 
-        public frmProduction()
+        public frmStatusScreen(string title, bool progress)
         {
-            Text = "Production";
+            Text = title;
             lblStatus.Dock = DockStyle.Fill;
-            pbprog.Dock = DockStyle.Bottom;
             Controls.Add(lblStatus);
-            Controls.Add(pbprog);
+            pbprog.Dock = DockStyle.Bottom;
+            if (progress)
+                Controls.Add(pbprog);
         }
+
+        protected void showProgress(int percent)
+        {
+            pbprog.Value = Math.Min(percent, 100);
+        }
+    }
+
+    public class frmProduction : frmStatusScreen
+    {
+        public frmProduction() : base("Production", true) { }
 
         public void setStatus(int percent)
         {
-            pbprog.Value = Math.Min(percent, 100);
+            showProgress(percent);
         }
 
         public void displayStatus(string msg, int duration)
@@ -31,51 +44,33 @@ namespace Super882
         }
     }
 
-    public class frmFlashLoader : Form
+    public class frmFlashLoader : frmStatusScreen
     {
-        private ProgressBar pbprog = new ProgressBar();
-
-        public frmFlashLoader()
-        {
-            Text = "Flash Loader";
-            pbprog.Dock = DockStyle.Top;
-            Controls.Add(pbprog);
-        }
+        public frmFlashLoader() : base("Flash Loader", true) { }
 
         public void setStatus(int percent)
         {
-            pbprog.Value = Math.Min(percent, 100);
+            showProgress(percent);
         }
     }
 
-    public class frmBoot882 : Form
+    public class frmBoot882 : frmStatusScreen
     {
-        private ProgressBar pbprog = new ProgressBar();
-
-        public frmBoot882()
-        {
-            Text = "Boot 882";
-            pbprog.Dock = DockStyle.Top;
-            Controls.Add(pbprog);
-        }
+        public frmBoot882() : base("Boot 882", true) { }
 
         public void setProgressBar(int percent)
         {
-            pbprog.Value = Math.Min(percent, 100);
+            showProgress(percent);
         }
     }
 
-    public class frmMaintenance : Form
+    public class frmMaintenance : frmStatusScreen
     {
-        private Label lblStatus = new Label();
         private Label lblKey = new Label();
 
-        public frmMaintenance()
+        public frmMaintenance() : base("Maintenance", false)
         {
-            Text = "Maintenance";
-            lblStatus.Dock = DockStyle.Top;
             lblKey.Dock = DockStyle.Bottom;
-            Controls.Add(lblStatus);
             Controls.Add(lblKey);
         }
 
@@ -90,16 +85,9 @@ namespace Super882
         }
     }
 
-    public class frm910Premium : Form
+    public class frm910Premium : frmStatusScreen
     {
-        private Label lblStatus = new Label();
-
-        public frm910Premium()
-        {
-            Text = "910 Premium";
-            lblStatus.Dock = DockStyle.Fill;
-            Controls.Add(lblStatus);
-        }
+        public frm910Premium() : base("910 Premium", false) { }
 
         public void setStatusText(string status)
         {
@@ -107,16 +95,9 @@ namespace Super882
         }
     }
 
-    public class frm910Basic : Form
+    public class frm910Basic : frmStatusScreen
     {
-        private Label lblStatus = new Label();
-
-        public frm910Basic()
-        {
-            Text = "910 Basic";
-            lblStatus.Dock = DockStyle.Fill;
-            Controls.Add(lblStatus);
-        }
+        public frm910Basic() : base("910 Basic", false) { }
 
         public void setStatusText(string status)
         {
@@ -124,17 +105,13 @@ namespace Super882
         }
     }
 
-    public class frm900 : Form
+    public class frm900 : frmStatusScreen
     {
-        private Label lblStatus = new Label();
         private Label lblAck = new Label();
 
-        public frm900()
+        public frm900() : base("900", false)
         {
-            Text = "900";
-            lblStatus.Dock = DockStyle.Top;
             lblAck.Dock = DockStyle.Bottom;
-            Controls.Add(lblStatus);
             Controls.Add(lblAck);
         }
 

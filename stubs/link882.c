@@ -610,38 +610,30 @@ static int read_hex(const char *file, int *count)
     return status;
 }
 
-/* Programming can only clear bits, so a flash that was not erased takes the file wrongly. */
-int bootProg(const char *file)
+/* Programs the file into the flash, or verifies the flash against it, reporting progress through
+   the FM callback. Programming can only clear bits, so a flash that was not erased takes the file
+   wrongly. */
+static int flash_file(const char *file, int verify)
 {
     int count, done = 0, status;
     unsigned long address;
 
     if ((status = read_hex(file, &count)) != FM_OK)
         return status;
-    progress(2, 0);
-    progress(3, count);
+    if (!verify) {
+        progress(2, 0);
+        progress(3, count);
+    }
     for (address = 0; address < FLASH_SIZE; address++)
         if (used[address]) {
+            if (verify && flash[address] != image[address])
+                return FM_ERROR_VERIFY;
             flash[address] &= image[address];
             if (++done % 256 == 0 || done == count)
-                progress(3, count - done);
+                progress(verify ? 6 : 3, verify ? done : count - done);
         }
     return FM_OK;
 }
 
-int bootVerify(const char *file)
-{
-    int count, done = 0, status;
-    unsigned long address;
-
-    if ((status = read_hex(file, &count)) != FM_OK)
-        return status;
-    for (address = 0; address < FLASH_SIZE; address++)
-        if (used[address]) {
-            if (flash[address] != image[address])
-                return FM_ERROR_VERIFY;
-            if (++done % 256 == 0 || done == count)
-                progress(6, done);
-        }
-    return FM_OK;
-}
+int bootProg(const char *file) { return flash_file(file, 0); }
+int bootVerify(const char *file) { return flash_file(file, 1); }

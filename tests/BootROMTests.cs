@@ -81,17 +81,12 @@ namespace Super882.Tests
             Ui.Run(() =>
             {
                 frmBootROM form = Open();
-                Ui.Config("INTERFACE", "1");
-                try
+                using (Ui.Config("INTERFACE", "1"))
                 {
                     var boxes = Ui.Boxes(() => Ui.Get<RadioButton>(form, "radioButton1").PerformClick());
                     Assert.Equal("Interface must be RS232!", boxes[0]);
                     Assert.True(Ui.Get<RadioButton>(form, "radioButton2").Checked);
                     Assert.False(Ui.Get<Button>(form, "button3").Enabled);
-                }
-                finally
-                {
-                    Ui.Config("INTERFACE", "0");
                 }
             });
         }

@@ -108,30 +108,21 @@ namespace Super882.Tests
                 Assert.Equal("0x00: OK", Status(Authenticate(form, 4), "PICC_AUTHENTKEY"));
                 Assert.Contains(Press(form, "button15"), line => line.Contains("<PICC_AUTHENTKEY>,0x61FFFFFFFFFFFF04,"));
 
-                Param.Keysini.IniWriteValue("KEYSET1", "KEYA1", "A0A1A2A3A4A5");
-                Param.GetParam();
-                try
+                using (Ui.Setting(Param.Keysini, "KEYSET1", "KEYA1", "A0A1A2A3A4A5"))
                 {
                     var lines = Authenticate(form, 4);
                     Assert.Contains(lines, line => line.StartsWith("sendCmd(0x01,<PICC_AUTHENTKEY>,0x60A0A1A2A3A4A504,"));
                     Assert.Equal("0x03: Authentication error", Status(lines, "PICC_AUTHENTKEY"));
-                    Param.Keysini.IniWriteValue("KEYSET1", "KEYA1", "FFFFFFFFFFFF");
-
-                    Ui.Config("AUTHKEYE2", "1");
-                    Ui.Config("STARTKEY", "1");
-                    Ui.Config("ENDKEY", "1");
+                }
+                using (Ui.Config("AUTHKEYE2", "1"))
+                using (Ui.Config("STARTKEY", "1"))
+                using (Ui.Config("ENDKEY", "1"))
+                {
                     Type(form, Keys.Escape, Keys.D, Keys.D, Keys.M);
                     Press(form, "button34");
-                    lines = Authenticate(form, 5);
+                    var lines = Authenticate(form, 5);
                     Assert.Contains("sendCmd(0x01,<PICC_AUTHENT>,0x600105,0x03); " + Ok, lines);
                     Assert.Equal("0x00: OK", Status(lines, "PICC_AUTHENT"));
-                }
-                finally
-                {
-                    Param.Keysini.IniWriteValue("KEYSET1", "KEYA1", "FFFFFFFFFFFF");
-                    Ui.Config("AUTHKEYE2", "0");
-                    Ui.Config("STARTKEY", "0");
-                    Ui.Config("ENDKEY", "15");
                 }
             });
         }
@@ -304,9 +295,8 @@ namespace Super882.Tests
             Ui.Run(() =>
             {
                 frmContactless form = Open();
-                Ui.Config("FSTARTKEY", "1");
-                Ui.Config("FENDKEY", "2");
-                try
+                using (Ui.Config("FSTARTKEY", "1"))
+                using (Ui.Config("FENDKEY", "2"))
                 {
                     Type(form, Keys.Escape, Keys.D, Keys.D, Keys.M);
                     Press(form, "button37");
@@ -323,16 +313,9 @@ namespace Super882.Tests
                     Assert.Contains("Sector 1 OK", lines);
                     Assert.Contains("Sector 2 OK", lines);
 
-                    Param.Keysini.IniWriteValue("KEYSET1", "KEYB2", "B0B1B2B3B4B5");
-                    Param.GetParam();
-                    lines = Press(form, "button38");
+                    using (Ui.Setting(Param.Keysini, "KEYSET1", "KEYB2", "B0B1B2B3B4B5"))
+                        lines = Press(form, "button38");
                     Assert.Equal(new[] { "Sector 1 OK", "Sector 2 Failed" }, lines.Where(line => line.StartsWith("Sector")));
-                }
-                finally
-                {
-                    Param.Keysini.IniWriteValue("KEYSET1", "KEYB2", "FFFFFFFFFFFF");
-                    Ui.Config("FSTARTKEY", "0");
-                    Ui.Config("FENDKEY", "15");
                 }
             });
         }

@@ -22,18 +22,12 @@ namespace Super882.Tests
                 Assert.Equal("FF078069", Param.ActiveACSet[0]);
                 Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8 }, Param.Deskey1);
 
-                Param.ini.IniWriteValue("ANTENNA", "ANT1POWER", "40");
-                frmMain next = new frmMain();
-                try
+                using (Ui.Setting(Param.ini, "ANTENNA", "ANT1POWER", "40"))
                 {
-                    Assert.Equal(40, Param.Antenna1Power);
-                }
-                finally
-                {
+                    frmMain next = new frmMain();
                     next.Dispose();
                     frmMain.CoRMain = Ui.Main;
-                    Param.ini.IniWriteValue("ANTENNA", "ANT1POWER", "63");
-                    Param.GetParam();
+                    Assert.Equal(40, Param.Antenna1Power);
                 }
             });
         }
@@ -44,31 +38,23 @@ namespace Super882.Tests
             Ui.Run(() =>
             {
                 Ui.Disconnect();
-                Ui.Config("IPADDRESS", "127.000.000.001");
-                try
-                {
+                using (Ui.Config("IPADDRESS", "127.000.000.001"))
                     foreach (int link in new[] { 0, 1, 2, 5 })
-                    {
-                        Ui.Config("INTERFACE", link.ToString());
-                        var lines = Ui.NewMessages(() =>
+                        using (Ui.Config("INTERFACE", link.ToString()))
                         {
-                            Ui.Connect();
-                            Link882.sendCmd882(cmdCode.SET_LED, new byte[] { 3 }, 1);
-                            Assert.True(Link882.waitAnswer(1000));
-                            Ui.Disconnect();
-                        });
-                        Assert.Equal("Connected over " + Param.interfaceList[link], lines[0]);
-                        Assert.Equal("sendCmd(0x01,<SET_LED>,0x03,0x01); Status: 0x00: OK", lines[1]);
-                        Assert.StartsWith("SET_LED -> Response( 0x01,0x00,0x00,0x00 ); Status: 0x00: OK", lines[2]);
-                        Assert.Equal("Disconnected", lines[3]);
-                        Assert.True(Ui.Main.miConnect.Enabled);
-                    }
-                }
-                finally
-                {
-                    Ui.Config("INTERFACE", "0");
-                    Ui.Config("IPADDRESS", "172.020.002.170");
-                }
+                            var lines = Ui.NewMessages(() =>
+                            {
+                                Ui.Connect();
+                                Link882.sendCmd882(cmdCode.SET_LED, new byte[] { 3 }, 1);
+                                Assert.True(Link882.waitAnswer(1000));
+                                Ui.Disconnect();
+                            });
+                            Assert.Equal("Connected over " + Param.interfaceList[link], lines[0]);
+                            Assert.Equal("sendCmd(0x01,<SET_LED>,0x03,0x01); Status: 0x00: OK", lines[1]);
+                            Assert.StartsWith("SET_LED -> Response( 0x01,0x00,0x00,0x00 ); Status: 0x00: OK", lines[2]);
+                            Assert.Equal("Disconnected", lines[3]);
+                            Assert.True(Ui.Main.miConnect.Enabled);
+                        }
             });
         }
 
@@ -78,17 +64,12 @@ namespace Super882.Tests
             Ui.Run(() =>
             {
                 Ui.Disconnect();
-                Ui.Config("INTERFACE", "1");
-                try
+                using (Ui.Config("INTERFACE", "1"))
                 {
                     var lines = Ui.NewMessages(() => Assert.Equal(new[] { "Connection failed!" }, Ui.Boxes(() => Ui.Menu("miConnect"))));
                     Assert.Equal(new[] { "Connect over TCP/IP failed" }, lines);
                     Assert.True(Ui.Main.miConnect.Enabled);
                     Assert.False(Ui.Main.miDisconnect.Enabled);
-                }
-                finally
-                {
-                    Ui.Config("INTERFACE", "0");
                 }
             });
         }
@@ -99,8 +80,7 @@ namespace Super882.Tests
             Ui.Run(() =>
             {
                 Ui.Disconnect();
-                Ui.Config("INTERFACE", "1");
-                try
+                using (Ui.Config("INTERFACE", "1"))
                 {
                     var lines = Ui.NewMessages(() =>
                     {
@@ -108,10 +88,6 @@ namespace Super882.Tests
                         Assert.False(Link882.waitAnswer(100));
                     });
                     Assert.Equal(new[] { "sendCmd(0x01,<SET_LED>,0x00,0x01); Status: 0x0A: Uncategorized error", "Timeout error" }, lines);
-                }
-                finally
-                {
-                    Ui.Config("INTERFACE", "0");
                 }
             });
         }

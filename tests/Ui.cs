@@ -150,12 +150,27 @@ namespace Super882.Tests
         }
 
         /// <summary>
-        /// Writes one key of Config.ini and reads the settings again, as the next start would.
+        /// Writes one key of an ini file and reads the settings again, as the next start would.
+        /// Disposing the result puts the old value back.
         /// </summary>
-        public static void Config(string key, string value)
+        public static IDisposable Setting(INIFile file, string section, string key, string value)
         {
-            Param.init.IniWriteValue("CONFIG", key, value);
+            string old = file.IniReadValue(section, key);
+            file.IniWriteValue(section, key, value);
             Param.GetParam();
+            return new Undo(() => Setting(file, section, key, old));
+        }
+
+        public static IDisposable Config(string key, string value)
+        {
+            return Setting(Param.init, "CONFIG", key, value);
+        }
+
+        class Undo : IDisposable
+        {
+            readonly Action undo;
+            public Undo(Action undo) { this.undo = undo; }
+            public void Dispose() { undo(); }
         }
 
         public static void Connect()
