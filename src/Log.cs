@@ -94,6 +94,7 @@ namespace Super882
                 if (!System.IO.Directory.Exists("LOG"))
                     System.IO.Directory.CreateDirectory("LOG");
 
+                // A forward slash, which Mono's File.Delete also takes; it maps no backslash.
                 System.IO.File.Delete("LOG/" + filepath);
                 MessageBox.Show("File " + filepath + " deleted.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}

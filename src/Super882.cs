@@ -32,6 +32,7 @@ namespace Super882
         {
             // The defaults are written only when the file does not exist. A file that exists but
             // lacks a key is not repaired here.
+            // Forward slashes, which Mono's File.Exists also takes; it maps no backslash.
             if (!File.Exists(@"O:/#FIRMWARE#/ACT/ACTIVITY.act"))
             {
                 activityFile.IniWriteValue("ACT", "MACLEN", "0");

@@ -174,11 +174,13 @@ namespace Super882
             // 
             // lstMessages
             // 
+            this.lstMessages.BackColor = System.Drawing.SystemColors.Window;
             this.lstMessages.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lstMessages.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.lstMessages.HorizontalScrollbar = true;
             this.lstMessages.HorizontalExtent = 3000;
             this.lstMessages.IntegralHeight = false;
+            this.lstMessages.ItemHeight = 16;
             this.lstMessages.Name = "lstMessages";
             this.lstMessages.TabIndex = 0;
             this.lstMessages.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.lstMessages_DrawItem);
