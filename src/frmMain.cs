@@ -214,6 +214,11 @@ namespace Super882
             lstMessages.TopIndex = lstMessages.Items.Count - 1;
         }
 
+        public void PutMessage(string Message, MessageType type)
+        {
+            PutMessage(Message, (int)type);
+        }
+
         private void lstMessages_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             if (e.Index < 0)
@@ -221,11 +226,6 @@ namespace Super882
             e.DrawBackground();
             using (Brush brush = new SolidBrush(lineColors[e.Index]))
                 e.Graphics.DrawString((string)lstMessages.Items[e.Index], e.Font, brush, e.Bounds.Location);
-        }
-
-        public void PutMessage(string Message, MessageType type)
-        {
-            PutMessage(Message, (int)type);
         }
 
         /// <summary>

@@ -272,8 +272,7 @@ static int handle(int cmd, const unsigned char *s, int len, unsigned char *out, 
     case 0x11: /* PICC_ANTICOLL: select code; the UID and its BCC */
         if (!a_powered() || a_state != READY || s[0] != 0x93)
             return NO_TAG;
-        put(out, out_len, blocks[0], 5);
-        return OK;
+        return put(out, out_len, blocks[0], 5);
     case 0x12: /* PICC_SELECT: select code, UID */
         if (!a_powered() || a_state != READY || s[0] != 0x93 || memcmp(s + 1, uid, 4))
             return NO_TAG;
