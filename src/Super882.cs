@@ -141,8 +141,9 @@ namespace Super882
             // gets no indication that the line was not stored.
             try
             {
-                if (!Directory.Exists(@"O:\#FIRMWARE#\ACT\FILES"))
-                    Directory.CreateDirectory(@"O:\#FIRMWARE#\ACT\FILES");
+                // Forward slashes, which Mono's Directory calls also take; they map no backslash.
+                if (!Directory.Exists(@"O:/#FIRMWARE#/ACT/FILES"))
+                    Directory.CreateDirectory(@"O:/#FIRMWARE#/ACT/FILES");
                 // With the append flag set to true, each call adds to the existing daily file
                 // instead of replacing it.
                 fileOnDDM = new StreamWriter(@"O:\#FIRMWARE#\ACT\FILES\" + file, true);

@@ -14,7 +14,10 @@ namespace Super882.Tests
             Ui.Run(() =>
             {
                 // the station's drive O:, as MONO_IOMAP maps it below the working directory
-                Directory.CreateDirectory("O:/#FIRMWARE#/ACT/FILES");
+                // which holds only its activity folder before the first production line
+                Directory.CreateDirectory("O:/#FIRMWARE#/ACT");
+                if (Directory.Exists("O:/#FIRMWARE#/ACT/FILES"))
+                    Directory.Delete("O:/#FIRMWARE#/ACT/FILES", true);
                 File.Delete("O:/#FIRMWARE#/ACT/ACTIVITY.act");
                 Production production = new Production();
                 production.getActivity();
@@ -37,7 +40,10 @@ namespace Super882.Tests
                 Assert.Equal("D:\\FIRMWARE", next.path1);
 
                 production.writeProductionLine("board 1 passed");
-                Assert.Contains("board 1 passed", File.ReadAllLines(Directory.GetFiles("O:/#FIRMWARE#/ACT/FILES").Single()));
+                production.writeProductionLine("board 2 passed");
+                Assert.Equal(new[] { "board 1 passed", "board 2 passed" },
+                             File.ReadAllLines(Directory.GetFiles("O:/#FIRMWARE#/ACT/FILES").Single()));
+                Assert.DoesNotContain(Directory.GetDirectories("."), d => d.Contains("\\"));
             });
         }
     }
