@@ -5,13 +5,13 @@ namespace Super882
 {
     /// <summary>
     /// Base of the screens that Link882's callbacks reach through frmMain: a status line and, for
-    /// those that show progress, a progress bar. Each screen below has only the members those
-    /// callbacks call.
+    /// those that show progress, a progress bar. Each screen below adds only the other members
+    /// those callbacks call.
     /// </summary>
     public class frmStatusScreen : Form
     {
-        protected Label lblStatus = new Label();
-        protected ProgressBar pbprog = new ProgressBar();
+        private Label lblStatus = new Label();
+        private ProgressBar pbprog = new ProgressBar();
 
         public frmStatusScreen(string title, bool progress)
         {
@@ -23,9 +23,14 @@ namespace Super882
                 Controls.Add(pbprog);
         }
 
-        protected void showProgress(int percent)
+        public void setStatus(int percent)
         {
             pbprog.Value = Math.Min(percent, 100);
+        }
+
+        public void setStatusText(string status)
+        {
+            lblStatus.Text = status;
         }
     }
 
@@ -33,25 +38,15 @@ namespace Super882
     {
         public frmProduction() : base("Production", true) { }
 
-        public void setStatus(int percent)
-        {
-            showProgress(percent);
-        }
-
         public void displayStatus(string msg, int duration)
         {
-            lblStatus.Text = msg;
+            setStatusText(msg);
         }
     }
 
     public class frmFlashLoader : frmStatusScreen
     {
         public frmFlashLoader() : base("Flash Loader", true) { }
-
-        public void setStatus(int percent)
-        {
-            showProgress(percent);
-        }
     }
 
     public class frmBoot882 : frmStatusScreen
@@ -60,7 +55,7 @@ namespace Super882
 
         public void setProgressBar(int percent)
         {
-            showProgress(percent);
+            setStatus(percent);
         }
     }
 
@@ -74,11 +69,6 @@ namespace Super882
             Controls.Add(lblKey);
         }
 
-        public void setStatusText(string status)
-        {
-            lblStatus.Text = status;
-        }
-
         public void setEnteredKey(int key)
         {
             lblKey.Text = Utility.intToString(key);
@@ -88,21 +78,11 @@ namespace Super882
     public class frm910Premium : frmStatusScreen
     {
         public frm910Premium() : base("910 Premium", false) { }
-
-        public void setStatusText(string status)
-        {
-            lblStatus.Text = status;
-        }
     }
 
     public class frm910Basic : frmStatusScreen
     {
         public frm910Basic() : base("910 Basic", false) { }
-
-        public void setStatusText(string status)
-        {
-            lblStatus.Text = status;
-        }
     }
 
     public class frm900 : frmStatusScreen
@@ -113,11 +93,6 @@ namespace Super882
         {
             lblAck.Dock = DockStyle.Bottom;
             Controls.Add(lblAck);
-        }
-
-        public void setStatusText(string status)
-        {
-            lblStatus.Text = status;
         }
 
         public void setAck(int status)
