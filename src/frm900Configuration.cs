@@ -102,25 +102,25 @@ public partial class frm900Configuration : Form
 			cmbparameter.SelectedIndex = (int)buffer[index++];
 			cmbflow.SelectedIndex = (int)buffer[index++];
 			txtmacaddress.Text = Utility.DecodeHexil(buffer, index, 6); index+=6;
-			txtipaddress.Text = System.Convert.ToString(buffer[index++]) 
-				+ "." + System.Convert.ToString(buffer[index++]) + "." + System.Convert.ToString(buffer[index++]) + "." 
-				+ System.Convert.ToString(buffer[index++]);
-			txtgateway.Text = System.Convert.ToString(buffer[index++]) 
-				+ "." + System.Convert.ToString(buffer[index++]) + "." + System.Convert.ToString(buffer[index++]) + "." 
-				+ System.Convert.ToString(buffer[index++]);
-			txtsubnetmask.Text = System.Convert.ToString(buffer[index++]) 
-				+ "." + System.Convert.ToString(buffer[index++]) + "." + System.Convert.ToString(buffer[index++]) + "." 
-				+ System.Convert.ToString(buffer[index++]);
-			txtdns1.Text = System.Convert.ToString(buffer[index++]) 
-				+ "." + System.Convert.ToString(buffer[index++]) + "." + System.Convert.ToString(buffer[index++]) + "." 
-				+ System.Convert.ToString(buffer[index++]);
-			txtdns2.Text = System.Convert.ToString(buffer[index++]) 
-				+ "." + System.Convert.ToString(buffer[index++]) + "." + System.Convert.ToString(buffer[index++]) + "." 
-				+ System.Convert.ToString(buffer[index++]);
+			txtipaddress.Text = buffer[index++].ToString("000") 
+				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
+				+ buffer[index++].ToString("000");
+			txtgateway.Text = buffer[index++].ToString("000") 
+				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
+				+ buffer[index++].ToString("000");
+			txtsubnetmask.Text = buffer[index++].ToString("000") 
+				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
+				+ buffer[index++].ToString("000");
+			txtdns1.Text = buffer[index++].ToString("000") 
+				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
+				+ buffer[index++].ToString("000");
+			txtdns2.Text = buffer[index++].ToString("000") 
+				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
+				+ buffer[index++].ToString("000");
 			txtclientport.Text = (buffer[index++] + buffer[index++]*256).ToString();
-			txtserverip.Text = System.Convert.ToString(buffer[index++]) 
-				+ "." + System.Convert.ToString(buffer[index++]) + "." + System.Convert.ToString(buffer[index++]) + "." 
-				+ System.Convert.ToString(buffer[index++]);
+			txtserverip.Text = buffer[index++].ToString("000") 
+				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
+				+ buffer[index++].ToString("000");
 			txtport.Text = (buffer[index++] + buffer[index++]*256).ToString();
 			if (buffer[index++] != 0) chkspi0.Checked = true;
 			else chkspi0.Checked = false;
@@ -342,8 +342,7 @@ public partial class frm900Configuration : Form
 	}
 
 	/// <summary>
-	/// Save runs even when prepareConfig returns 0. In that case the memory is still erased and a
-	/// zero-length write is sent.
+	/// When prepareConfig returns 0 nothing is erased or written, and the field error is shown.
 	/// </summary>
 	void button2_Click(object sender, System.EventArgs e)
 	{
@@ -354,7 +353,8 @@ public partial class frm900Configuration : Form
 
 		button2.Enabled = false;
 		len = prepareConfig(localcfg);
-		saveConfig(localcfg, len);
+		if (len > 0) saveConfig(localcfg, len);
+		else MessageBox.Show("Invalid parameter!", "Super882 Error Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
 		button2.Enabled = true;
 	}
 	private void button5_Click(object sender, System.EventArgs e)
@@ -365,6 +365,11 @@ public partial class frm900Configuration : Form
 			byte [] localcfg = new byte [CONFIG_LEN];
 
 			len = prepareConfig(localcfg);
+			if (len == 0)
+			{
+				frmMain.CoRMain.PutMessage("Error!", 2);
+				return;
+			}
 
 			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 			saveFileDialog1.InitialDirectory = "C:\\" ;
@@ -375,12 +380,14 @@ public partial class frm900Configuration : Form
 			saveFileDialog1.RestoreDirectory = true ;
 			if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				StreamWriter SW=new StreamWriter(saveFileDialog1.FileName);
-				// Line 1 is "CONFIG:" followed by the image as hex. button4_Click parses only this
-				// first line.
-				SW.WriteLine("CONFIG:" + Utility.DecodeHexl(localcfg, len));
-				SW.WriteLine("ETHERNET:0");
-				SW.Close();
+				using (StreamWriter SW=new StreamWriter(saveFileDialog1.FileName))
+				{
+					// Line 1 is "CONFIG:" followed by the image as hex. button4_Click parses only
+					// this first line.
+					SW.WriteLine("CONFIG:" + Utility.DecodeHexl(localcfg, len));
+					SW.WriteLine("ETHERNET:0");
+					SW.Close();
+				}
 			}
 			saveFileDialog1.Dispose();
 			saveFileDialog1 = null;
@@ -405,12 +412,13 @@ public partial class frm900Configuration : Form
 			openFileDialog1.RestoreDirectory = true ;
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				StreamReader SW = new StreamReader(openFileDialog1.FileName);
-
-				tmpLine = SW.ReadLine();
-				if (tmpLine != null)
-					loadConfig(Utility.DecodeStringToByte(tmpLine.Substring(7,tmpLine.Length-7), tmpLine.Length-7), (tmpLine.Length-7)/2);
-				SW.Close();
+				using (StreamReader SW = new StreamReader(openFileDialog1.FileName))
+				{
+					tmpLine = SW.ReadLine();
+					if (tmpLine != null)
+						loadConfig(Utility.DecodeStringToByte(tmpLine.Substring(7,tmpLine.Length-7), tmpLine.Length-7), (tmpLine.Length-7)/2);
+					SW.Close();
+				}
 				button2.Enabled = true;
 			}
 			openFileDialog1.Dispose();

@@ -63,6 +63,34 @@ namespace Super882.Tests
         }
 
         [Fact]
+        public void AFieldThatDoesNotParseIsReportedAndNeitherErasesTheModuleNorExportsAnEmptyImage()
+        {
+            Ui.Run(() =>
+            {
+                frm900Configuration form = Open();
+                try
+                {
+                    Ui.Click(form, "button3");
+                    string stored = Text(form, "txtt75th");
+                    Ui.Set(form, "txtt75th", "x");
+                    Assert.Equal(new[] { "Invalid parameter!" }, Ui.Boxes(() => Ui.Click(form, "button2")));
+                    Ui.Click(form, "button3");
+                    Assert.Equal(stored, Text(form, "txtt75th"));
+
+                    Ui.Set(form, "txtt75th", "x");
+                    File.Delete("bad.cfg");
+                    Ui.ChooseFile("bad.cfg");
+                    Assert.Equal(new[] { "Error!" }, Ui.NewMessages(() => Ui.Click(form, "button5")));
+                    Assert.False(File.Exists("bad.cfg"));
+                }
+                finally
+                {
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void AnImageWithAnIndexOutsideItsListIsRefused()
         {
             Ui.Run(() =>
