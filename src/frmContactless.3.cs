@@ -408,13 +408,14 @@ namespace Super882
                     txtdisturbacefilter.Text = Convert.ToString(Link882.cs_rcvBuffer[18], 16);
                     // The received bytes start at offset 19, and their count is parsed back from
                     // txtnbytesreceived; a count above 32767 makes Convert.ToInt16 throw, and the
-                    // empty catch then leaves txtrx as it was.
+                    // catch then reports the error and leaves txtrx as it was.
                     txtrx.Text = Utility.DecodeHexList(Link882.cs_rcvBuffer, 19, Convert.ToInt16(txtnbytesreceived.Text));
                     
                 }
             }
             catch
             {
+                frmMain.CoRMain.PutMessage("General Error", MessageType.Danger);
             }
         }
 

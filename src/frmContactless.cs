@@ -362,14 +362,21 @@ namespace Super882
 
         }
 
+        // Blocks below 128 make sectors of 4 blocks and later blocks sectors of 16, so block 7 is
+        // in sector 1 and block 143 in sector 32.
+        static int Sector(int block)
+        {
+            return block < 128 ? block / 4 : 32 + (block - 128) / 16;
+        }
+
         private void button13_Click(object sender, EventArgs e)
         {
             int sector;
 
             //Authent KEY A
-            sector = (Convert.ToInt16(cboxblock.Text, 10)) / 4;
-            // Sector is the block divided by 4, e.g. block 7 gives sector 1. SetAuthKeyA runs with
-            // the block number before Param.AuthKeyE2 and Param.AuthKey are read below.
+            sector = Sector(Convert.ToInt16(cboxblock.Text, 10));
+            // SetAuthKeyA runs with the block number before Param.AuthKeyE2 and Param.AuthKey are
+            // read below.
             Param.SetAuthKeyA(Convert.ToInt16(cboxblock.Text, 10));
             
             // With AuthKeyE2 equal to 1 the frame is 0x60, sector and block (3 bytes). Otherwise
@@ -402,7 +409,7 @@ namespace Super882
             int sector;
 
             //Authent KEY B
-            sector = (Convert.ToInt16(cboxblock.Text, 10)) / 4;
+            sector = Sector(Convert.ToInt16(cboxblock.Text, 10));
             // Same frames as the key A handler, with 0x61 as the first byte.
             Param.SetAuthKeyB(Convert.ToInt16(cboxblock.Text, 10));
             
@@ -620,6 +627,7 @@ namespace Super882
                         txtascii2.Text = txtascii2.Text + Convert.ToString(c);
                     }
 
+                    DontExecuteTextChange2 = 1;
                     txtascii.Text = txtascii2.Text;
                 }
                 catch
