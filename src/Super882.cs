@@ -88,9 +88,9 @@ namespace Super882
 
             string myHost = System.Net.Dns.GetHostName();
             System.Net.IPHostEntry myIP = System.Net.Dns.GetHostEntry(myHost);
-            // AddressList[0] is whichever address DNS lists first, which may be IPv6 on hosts that
-            // have it.
-            ip = myIP.AddressList[0].ToString();
+            // The first IPv4 address, as an IPv6 one would put colons in the file name; a host
+            // with none keeps AddressList[0].
+            ip = (Array.Find(myIP.AddressList, a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork) ?? myIP.AddressList[0]).ToString();
 
             StreamWriter fileOnDDM;
             sHour = DateTime.Now.Hour.ToString();
@@ -146,9 +146,11 @@ namespace Super882
                     Directory.CreateDirectory(@"O:/#FIRMWARE#/ACT/FILES");
                 // With the append flag set to true, each call adds to the existing daily file
                 // instead of replacing it.
-                fileOnDDM = new StreamWriter(@"O:\#FIRMWARE#\ACT\FILES\" + file, true);
-                fileOnDDM.WriteLine(str);
-                fileOnDDM.Close();
+                using (fileOnDDM = new StreamWriter(@"O:\#FIRMWARE#\ACT\FILES\" + file, true))
+                {
+                    fileOnDDM.WriteLine(str);
+                    fileOnDDM.Close();
+                }
             }
             catch
             {
