@@ -54,10 +54,12 @@ namespace Super882
 
                 // Opening the reader first makes a missing file throw here, before Notepad is
                 // launched.
-                StreamReader Log_Read = new System.IO.StreamReader("LOG\\" + filepath, true);
-                System.Diagnostics.Process.Start("Notepad", "LOG\\" + filepath);
-                Log_Read.ReadToEnd();
-				Log_Read.Close();
+                using (StreamReader Log_Read = new System.IO.StreamReader("LOG\\" + filepath, true))
+                {
+                    System.Diagnostics.Process.Start("Notepad", "LOG\\" + filepath);
+                    Log_Read.ReadToEnd();
+                    Log_Read.Close();
+                }
 			}
 
 			catch
@@ -89,12 +91,15 @@ namespace Super882
 
 			try 
 			{
-                // The LOG folder is created if needed; any failure, including an error from the
-                // delete call, ends in the same "no File!" message.
+                // The LOG folder is created if needed; any failure, including a missing file or an
+                // error from the delete call, ends in the same "no File!" message.
                 if (!System.IO.Directory.Exists("LOG"))
                     System.IO.Directory.CreateDirectory("LOG");
 
-                // A forward slash, which Mono's File.Delete also takes; it maps no backslash.
+                // A forward slash, which Mono's File.Exists and File.Delete also take; they map no
+                // backslash.
+                if (!System.IO.File.Exists("LOG/" + filepath))
+                    throw new FileNotFoundException();
                 System.IO.File.Delete("LOG/" + filepath);
                 MessageBox.Show("File " + filepath + " deleted.", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
@@ -154,9 +159,11 @@ namespace Super882
 
                 // The true argument appends, so each call adds to the day's file rather than
                 // overwriting it.
-                StreamWriter fw = new StreamWriter("LOG\\" + filepath, true);	//opening file with path and Writeable
-                fw.WriteLine(str);
-				fw.Close();
+                using (StreamWriter fw = new StreamWriter("LOG\\" + filepath, true))	//opening file with path and Writeable
+                {
+                    fw.WriteLine(str);
+                    fw.Close();
+                }
 			}
 			catch
 			{
