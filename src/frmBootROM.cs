@@ -468,9 +468,9 @@ namespace Super882
 			if (oFileDialog1.ShowDialog() == DialogResult.OK)
 			{
 				txtboot.Text = oFileDialog1.FileName;
-				// The chosen file path is kept as the starting place for the next dialog and saved
-				// to Config.ini.
-				Param.Path2 = oFileDialog1.FileName; 
+				// The chosen file's folder is kept as the starting place for the next dialog and
+				// saved to Config.ini.
+				Param.Path2 = System.IO.Path.GetDirectoryName(oFileDialog1.FileName); 
 				INIFile iniFile = new INIFile(Param.curPath +"\\Config.ini");
 				iniFile.IniWriteValue("CONFIG", "PATH2", Param.Path2);
 			}

@@ -51,7 +51,7 @@ namespace Super882.Tests
                 Ui.ChooseFile(file);
                 Ui.Click(form, "button4");
                 Assert.Equal(file, Ui.Get<TextBox>(form, "txtboot").Text);
-                Assert.Equal(file, Param.init.IniReadValue("CONFIG", "PATH2"));
+                Assert.Equal(Path.GetDirectoryName(file), Param.init.IniReadValue("CONFIG", "PATH2"));
 
                 Assert.Equal(new[] { "Please activate the boot switch and reset the power supply!" },
                              Ui.Boxes(() => Ui.Get<RadioButton>(form, "radioButton1").PerformClick()));
