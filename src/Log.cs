@@ -58,7 +58,6 @@ namespace Super882
                 {
                     System.Diagnostics.Process.Start("Notepad", "LOG\\" + filepath);
                     Log_Read.ReadToEnd();
-                    Log_Read.Close();
                 }
 			}
 
@@ -162,7 +161,6 @@ namespace Super882
                 using (StreamWriter fw = new StreamWriter("LOG\\" + filepath, true))	//opening file with path and Writeable
                 {
                     fw.WriteLine(str);
-                    fw.Close();
                 }
 			}
 			catch

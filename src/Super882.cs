@@ -149,7 +149,6 @@ namespace Super882
                 using (fileOnDDM = new StreamWriter(@"O:\#FIRMWARE#\ACT\FILES\" + file, true))
                 {
                     fileOnDDM.WriteLine(str);
-                    fileOnDDM.Close();
                 }
             }
             catch

@@ -386,7 +386,6 @@ public partial class frm900Configuration : Form
 					// this first line.
 					SW.WriteLine("CONFIG:" + Utility.DecodeHexl(localcfg, len));
 					SW.WriteLine("ETHERNET:0");
-					SW.Close();
 				}
 			}
 			saveFileDialog1.Dispose();
@@ -417,7 +416,6 @@ public partial class frm900Configuration : Form
 					tmpLine = SW.ReadLine();
 					if (tmpLine != null)
 						loadConfig(Utility.DecodeStringToByte(tmpLine.Substring(7,tmpLine.Length-7), tmpLine.Length-7), (tmpLine.Length-7)/2);
-					SW.Close();
 				}
 				button2.Enabled = true;
 			}

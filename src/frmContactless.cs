@@ -620,13 +620,12 @@ namespace Super882
                     txtascii2.Text = "";
                     foreach (char c in tmp2)
                     {
-                        // The flag must be 1 when txtascii.Text is assigned below.
-                        // txtascii_TextChanged then clears it instead of converting the text back
-                        // into txthex.
-                        DontExecuteTextChange2 = 1;
                         txtascii2.Text = txtascii2.Text + Convert.ToString(c);
                     }
 
+                    // The flag must be 1 when txtascii.Text is assigned, even when no character
+                    // was decoded. txtascii_TextChanged then clears it instead of converting the
+                    // text back into txthex.
                     DontExecuteTextChange2 = 1;
                     txtascii.Text = txtascii2.Text;
                 }
