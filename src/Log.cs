@@ -16,22 +16,22 @@ namespace Super882
         public void Open_Log()
 		{
             string filepath;
-            int j_year, j_month, j_day, net_h, net_m, net_s, net_ms;
-            string j_year_s, j_month_s, j_day_s, net_h_s, net_m_s, net_s_s, net_ms_s;
+            int j_day, j_month, j_year, net_h, net_m, net_s, net_ms;
+            string j_day_s, j_month_s, j_year_s, net_h_s, net_m_s, net_s_s, net_ms_s;
             // The file name is built as day, month, then four-digit year, each of the first two
             // padded to two digits, e.g. 5 March 2024 gives super882LOG-05032024.log.
-            j_year = System.DateTime.Now.Day;										// checking time
-            j_year_s = j_year.ToString();
-            if (j_year_s.Length == 1) j_year_s = "0" + j_year_s;
+            j_day = System.DateTime.Now.Day;										// checking time
+            j_day_s = j_day.ToString();
+            if (j_day_s.Length == 1) j_day_s = "0" + j_day_s;
 
             j_month = System.DateTime.Now.Month;
             j_month_s = j_month.ToString();
             if (j_month_s.Length == 1) j_month_s = "0" + j_month_s;
 
-            j_day = System.DateTime.Now.Year;
-            j_day_s = j_day.ToString();
+            j_year = System.DateTime.Now.Year;
+            j_year_s = j_year.ToString();
 
-            filepath = "super882LOG-" + j_year_s + j_month_s + j_day_s + ".log";			//making path
+            filepath = "super882LOG-" + j_day_s + j_month_s + j_year_s + ".log";			//making path
 
             net_h = System.DateTime.Now.Hour;
             net_h_s = net_h.ToString();
@@ -73,20 +73,20 @@ namespace Super882
 		public void Delete_Log()
 		{
             string filepath;
-            int j_year, j_month, j_day;
-            string j_year_s, j_month_s, j_day_s;
-            j_year = System.DateTime.Now.Day;										// checking time
-            j_year_s = j_year.ToString();
-            if (j_year_s.Length == 1) j_year_s = "0" + j_year_s;
+            int j_day, j_month, j_year;
+            string j_day_s, j_month_s, j_year_s;
+            j_day = System.DateTime.Now.Day;										// checking time
+            j_day_s = j_day.ToString();
+            if (j_day_s.Length == 1) j_day_s = "0" + j_day_s;
 
             j_month = System.DateTime.Now.Month;
             j_month_s = j_month.ToString();
             if (j_month_s.Length == 1) j_month_s = "0" + j_month_s;
 
-            j_day = System.DateTime.Now.Year;
-            j_day_s = j_day.ToString();
+            j_year = System.DateTime.Now.Year;
+            j_year_s = j_year.ToString();
 
-            filepath = "super882LOG-" + j_year_s + j_month_s + j_day_s + ".log";			//making path
+            filepath = "super882LOG-" + j_day_s + j_month_s + j_year_s + ".log";			//making path
 
 			try 
 			{
@@ -116,20 +116,20 @@ namespace Super882
 		public void WriteLog(String str)
 		{
             string filepath = "";
-            int j_year, j_month, j_day, net_h, net_m, net_s, net_ms;
-            string j_year_s, j_month_s, j_day_s, net_h_s, net_m_s, net_s_s, net_ms_s;
-            j_year = System.DateTime.Now.Day;										// checking time
-            j_year_s = j_year.ToString();
-            if (j_year_s.Length == 1) j_year_s = "0" + j_year_s;
+            int j_day, j_month, j_year, net_h, net_m, net_s, net_ms;
+            string j_day_s, j_month_s, j_year_s, net_h_s, net_m_s, net_s_s, net_ms_s;
+            j_day = System.DateTime.Now.Day;										// checking time
+            j_day_s = j_day.ToString();
+            if (j_day_s.Length == 1) j_day_s = "0" + j_day_s;
 
             j_month = System.DateTime.Now.Month;
             j_month_s = j_month.ToString();
             if (j_month_s.Length == 1) j_month_s = "0" + j_month_s;
 
-            j_day = System.DateTime.Now.Year;
-            j_day_s = j_day.ToString();
+            j_year = System.DateTime.Now.Year;
+            j_year_s = j_year.ToString();
 
-            filepath = "super882LOG-" + j_year_s + j_month_s + j_day_s + ".log";			//making path
+            filepath = "super882LOG-" + j_day_s + j_month_s + j_year_s + ".log";			//making path
 
             net_h = System.DateTime.Now.Hour;
             net_h_s = net_h.ToString();
