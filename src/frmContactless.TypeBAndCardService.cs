@@ -353,7 +353,7 @@ namespace Super882
             sndBufferLen = 0;
             // TickCount counts milliseconds. The time shown covers detection, the four blocks and
             // the RF reset.
-            long tine = System.Environment.TickCount; 
+            long start = System.Environment.TickCount;
             Link882.sendCmd882(cmdCode.PICC_DETECT, sndBuffer, sndBufferLen);
             if (Link882.waitAnswer(1000) == true)
             {
@@ -393,7 +393,7 @@ namespace Super882
             Link882.sendCmd882(cmdCode.PCD_RF_RESET, sndBuffer, sndBufferLen);
             Link882.waitAnswer(1000);
 
-            txttime.Text = Convert.ToString(System.Environment.TickCount - tine);
+            txttime.Text = Convert.ToString(System.Environment.TickCount - start);
          }
 
         /// <summary>
