@@ -12,7 +12,7 @@ namespace Super882
             Directory.SetCurrentDirectory(path);
         }
 
-        public bool ExploreDirectory(string file)
+        public bool FileExists(string file)
         {
             return File.Exists(file);
         }

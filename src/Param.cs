@@ -135,7 +135,7 @@ namespace Super882
 
             // Only a missing file triggers the defaults. An existing file with a missing key is
             // not repaired.
-            if (BINFile.ExploreDirectory("Pcd.ini") == false)
+            if (BINFile.FileExists("Pcd.ini") == false)
             {				
                 ini.IniWriteValue("ANTENNA","ANT1","false");
                 ini.IniWriteValue("ANTENNA","ANT2","false");
@@ -192,7 +192,7 @@ namespace Super882
 			// and Keys.ini look in the same folder as Pcd.ini.
 			BINFile.ChangeDirectory(Param.curPath);
 
-			if (BINFile.ExploreDirectory("Config.ini") == false)
+			if (BINFile.FileExists("Config.ini") == false)
 			{
 				// no configuration file. save default settings
 				init.IniWriteValue("CONFIG","COM","1");
@@ -220,7 +220,7 @@ namespace Super882
 				init.IniWriteValue("CONFIG","PATH2","C:\\");
             }
 
-			if (BINFile.ExploreDirectory("Keys.ini") == false)
+			if (BINFile.FileExists("Keys.ini") == false)
 			{
 				Keysini.IniWriteValue("CONFIG","KEYSET","0");
 				Keysini.IniWriteValue("CONFIG","KEYNAME0","Test 1 keyset");
