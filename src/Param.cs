@@ -540,10 +540,9 @@ namespace Super882
             int arrayAmount1;
 			arrayAmount1 = byteCount1 / 2;
 
-            int calcF1;
 			// Parses the last hex digit only, so a trailing non-hex character throws here; the
-			// value itself is not used afterwards.
-			calcF1 = Convert.ToInt32((ActiveAuthKeysA[xsector].Substring(ActiveAuthKeysA[xsector].Length-1,1)),16); 
+			// value itself is not kept.
+			Convert.ToInt32((ActiveAuthKeysA[xsector].Substring(ActiveAuthKeysA[xsector].Length-1,1)),16); 
 
 			byte[] Codes1;
 			Codes1 = new byte[arrayAmount1];
@@ -586,8 +585,7 @@ namespace Super882
 			int arrayAmount1;
 			arrayAmount1 = byteCount1 / 2;
 
-			int calcF1;
-			calcF1 = Convert.ToInt32((ActiveAuthKeysB[xsector].Substring(ActiveAuthKeysB[xsector].Length-1,1)),16); 
+			Convert.ToInt32((ActiveAuthKeysB[xsector].Substring(ActiveAuthKeysB[xsector].Length-1,1)),16); 
 
 			byte[] Codes1;
 			Codes1 = new byte[arrayAmount1];
@@ -629,9 +627,8 @@ namespace Super882
 			arrayAmount1 = byteCount1 / 2;
 
             // Parses the last hex digit only, so a trailing non-hex character throws here before
-            // any byte is converted; the value itself is not used afterwards.
-            int calcF1;
-			calcF1 = Convert.ToInt32((SectorTrailerData.Substring(SectorTrailerData.Length-1,1)),16); 
+            // any byte is converted; the value itself is not kept.
+			Convert.ToInt32((SectorTrailerData.Substring(SectorTrailerData.Length-1,1)),16); 
 
 			byte[] Codes1;
 			Codes1 = new byte[arrayAmount1];

@@ -482,12 +482,12 @@ namespace Super882
         {
             if (frmMain.CoRMain.formBoot882.Created)
             {
-                frmMain.CoRMain.formBoot882.setProgressBar((int)percent);
+                frmMain.CoRMain.formBoot882.setProgressBar(percent);
             }
 
             if (frmMain.CoRMain.formProduction.Created)
             {
-                frmMain.CoRMain.formProduction.setStatus((int)percent);
+                frmMain.CoRMain.formProduction.setStatus(percent);
             }
 
         }
@@ -605,7 +605,7 @@ namespace Super882
                     case (int)retCode.event_KEY_STROKE:
                         if (frmMain.CoRMain.formMaintenance.Created)
                         {
-                            frmMain.CoRMain.formMaintenance.setEnteredKey((int)ev_rcvBuffer[0]);
+                            frmMain.CoRMain.formMaintenance.setEnteredKey(ev_rcvBuffer[0]);
                         }
                         break;
 
@@ -734,7 +734,7 @@ namespace Super882
 
                 if (lastCommand == 0)
                 {
-                    return (lastCommandStatus == 0) ? true : false;
+                    return lastCommandStatus == retCode.stat_OK;
                 }
             }
             
@@ -760,7 +760,7 @@ namespace Super882
                 Application.DoEvents();
                 if (lastEvent > 0)
                 {
-                    return (lastEvent == retCode.event_ARM_ACK || lastEvent == retCode.event_INTAKE_ACK) ? true : false;
+                    return lastEvent == retCode.event_ARM_ACK || lastEvent == retCode.event_INTAKE_ACK;
                 }
             }
 
@@ -782,7 +782,7 @@ namespace Super882
                 Application.DoEvents();
                 if (lastEvent > 0)
                 {
-                    return (lastEvent == retCode.event_BOOT_MODE_START || lastEvent == retCode.event_USER_MODE_START) ? true : false;
+                    return lastEvent == retCode.event_BOOT_MODE_START || lastEvent == retCode.event_USER_MODE_START;
                 }
             }
 

@@ -315,9 +315,7 @@ namespace Super882
         /// </summary>
         public static string DecodeFMStatus(Int32 xstat)
         {
-            Int32 stat = (Int32)xstat;
-
-            switch (stat)
+            switch (xstat)
             {
                 case 0x01:
                     {
@@ -447,10 +445,7 @@ namespace Super882
         /// </summary>
         public static string decodeNFCStatus(byte xstat)
         {
-            byte stat = (byte)xstat;
-
-
-            switch (stat)
+            switch (xstat)
             {
                 case 0x00:
                     {
@@ -594,10 +589,7 @@ namespace Super882
         /// </summary>
         public static string DecodeStatus(byte xstat)
         {
-            byte stat = (byte)xstat;
-
-
-            switch (stat)
+            switch (xstat)
             {
                 case 0x00:
                     {

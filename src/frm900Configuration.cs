@@ -99,8 +99,8 @@ public partial class frm900Configuration : Form
 			cmbbaud.Text = (buffer[index++] + buffer[index++]*256 + buffer[index++]*65536 + buffer[index++]*16777216).ToString();
 			// A stored index outside the item list throws here, and the rest of the image is not
 			// loaded.
-			cmbparameter.SelectedIndex = (int)buffer[index++];
-			cmbflow.SelectedIndex = (int)buffer[index++];
+			cmbparameter.SelectedIndex = buffer[index++];
+			cmbflow.SelectedIndex = buffer[index++];
 			txtmacaddress.Text = Utility.DecodeHexil(buffer, index, 6); index+=6;
 			txtipaddress.Text = buffer[index++].ToString("000") 
 				+ "." + buffer[index++].ToString("000") + "." + buffer[index++].ToString("000") + "." 
@@ -143,18 +143,18 @@ public partial class frm900Configuration : Form
 			txtt75igmar.Text = System.Convert.ToString(buffer[index++]);
 			txtt210igmar.Text = System.Convert.ToString(buffer[index++]);
 			txtt40igmar.Text = System.Convert.ToString(buffer[index++]);
-			cmbwritecurrent.SelectedIndex = (int)buffer[index++];
+			cmbwritecurrent.SelectedIndex = buffer[index++];
 			valloco.Value = (decimal)buffer[index++];
 			valhico.Value = (decimal)buffer[index++];
 			valdefined.Value = (decimal)buffer[index++];
-			cmbt1coding.SelectedIndex = (int)buffer[index++];
-			cmbt2coding.SelectedIndex = (int)buffer[index++];
-			cmbt3coding.SelectedIndex = (int)buffer[index++];
-			cmbt4coding.SelectedIndex = (int)buffer[index++];
-			cmbt1density.SelectedIndex = (int)buffer[index++];
-			cmbt2density.SelectedIndex = (int)buffer[index++];
-			cmbt3density.SelectedIndex = (int)buffer[index++];
-			cmbt4density.SelectedIndex = (int)buffer[index++];
+			cmbt1coding.SelectedIndex = buffer[index++];
+			cmbt2coding.SelectedIndex = buffer[index++];
+			cmbt3coding.SelectedIndex = buffer[index++];
+			cmbt4coding.SelectedIndex = buffer[index++];
+			cmbt1density.SelectedIndex = buffer[index++];
+			cmbt2density.SelectedIndex = buffer[index++];
+			cmbt3density.SelectedIndex = buffer[index++];
+			cmbt4density.SelectedIndex = buffer[index++];
 			numt1pos.Value = (decimal)buffer[index++];
 			numt2pos.Value = (decimal)buffer[index++];
 			numt3pos.Value = (decimal)buffer[index++];

@@ -383,8 +383,6 @@ namespace Super882
 
                 if (Link882.waitAnswer(1000) == true)
                 {
-                    int cs_rcvBufferLen = Link882.cs_rcvBufferLen;
-
                     // Fields are shown as lowercase hex with no zero padding, e.g. 0x0A appears as
                     // "a"; the flag decoders parse this form back.
                     txtcmd.Text = Convert.ToString(Link882.cs_rcvBuffer[0], 16);

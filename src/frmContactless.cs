@@ -598,11 +598,10 @@ namespace Super882
                 arraylen = bytecount / 2;
                 try
                 {
-                    int tmp9 = 0;
                     // Parsing the last character as hex rejects a non-hex keystroke as soon as it
                     // is typed. Empty text also throws here, because Substring(-1, 1) is out of
                     // range.
-                    tmp9 = Convert.ToInt32(txthex.Text.Substring(txthex.TextLength - 1, 1), 16);
+                    Convert.ToInt32(txthex.Text.Substring(txthex.TextLength - 1, 1), 16);
                     byte[] bytemsg = new Byte[arraylen];
 
                     txtcount.Text = Convert.ToString(arraylen);
@@ -701,8 +700,7 @@ namespace Super882
 
             try
             {
-                int tmp9 = 0;
-                tmp9 = Convert.ToInt32(txthex.Text.Substring(txthex.TextLength - 1, 1), 16);
+                Convert.ToInt32(txthex.Text.Substring(txthex.TextLength - 1, 1), 16);
                 byte[] bytemsg = new Byte[arraylen];
 
                 for(int i = 0; i < arraylen; i++)
