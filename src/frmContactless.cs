@@ -524,17 +524,17 @@ namespace Super882
         //increment
         private void button20_Click(object sender, EventArgs e)
         {
-            Int32 tmp1;
-            tmp1 = Convert.ToInt32(txtval.Text, 10);
+            Int32 value;
+            value = Convert.ToInt32(txtval.Text, 10);
             sndBuffer[0] = 0xC0;
             sndBuffer[1] = Convert.ToByte(cboxblock.Text, 10);
             // The value goes low byte first, e.g. 1000 (0x3E8) is sent as E8 03 00 00. Byte 0 is
             // 0xC0 here (0xC1 decrement, 0xC2 restore), byte 1 the source block and byte 6 the
             // transfer block.
-            sndBuffer[2] = Convert.ToByte( tmp1 & 0xFF);
-            sndBuffer[3] = Convert.ToByte((tmp1 / 0x100) & 0xFF);
-            sndBuffer[4] = Convert.ToByte((tmp1 / 0x10000) & 0xFF);
-            sndBuffer[5] = Convert.ToByte((tmp1 / 0x1000000)& 0xFF);
+            sndBuffer[2] = Convert.ToByte( value & 0xFF);
+            sndBuffer[3] = Convert.ToByte((value / 0x100) & 0xFF);
+            sndBuffer[4] = Convert.ToByte((value / 0x10000) & 0xFF);
+            sndBuffer[5] = Convert.ToByte((value / 0x1000000)& 0xFF);
             sndBuffer[6] = Convert.ToByte(cmbtransfer.Text, 10);
             sndBufferLen = 7;
             Link882.sendCmd882( cmdCode.PICC_VALUE, sndBuffer, sndBufferLen );
@@ -545,14 +545,14 @@ namespace Super882
         //decrement
         private void button19_Click(object sender, EventArgs e)
         {
-            Int32 tmp1;
-            tmp1 = Convert.ToInt32(txtval.Text, 10);
+            Int32 value;
+            value = Convert.ToInt32(txtval.Text, 10);
             sndBuffer[0] = 0xC1;
             sndBuffer[1] = Convert.ToByte(cboxblock.Text, 10);
-            sndBuffer[2] = Convert.ToByte( tmp1 & 0xFF);
-            sndBuffer[3] = Convert.ToByte((tmp1 / 0x100) & 0xFF);
-            sndBuffer[4] = Convert.ToByte((tmp1 / 0x10000) & 0xFF);
-            sndBuffer[5] = Convert.ToByte((tmp1 / 0x1000000)& 0xFF);
+            sndBuffer[2] = Convert.ToByte( value & 0xFF);
+            sndBuffer[3] = Convert.ToByte((value / 0x100) & 0xFF);
+            sndBuffer[4] = Convert.ToByte((value / 0x10000) & 0xFF);
+            sndBuffer[5] = Convert.ToByte((value / 0x1000000)& 0xFF);
             sndBuffer[6] = Convert.ToByte(cmbtransfer.Text, 10);
             sndBufferLen = 7;
             Link882.sendCmd882( cmdCode.PICC_VALUE, sndBuffer, sndBufferLen );
@@ -563,14 +563,14 @@ namespace Super882
         //restore
         private void button21_Click(object sender, EventArgs e)
         {
-            Int32 tmp1;
-            tmp1 = Convert.ToInt32(txtval.Text, 10);
+            Int32 value;
+            value = Convert.ToInt32(txtval.Text, 10);
             sndBuffer[0] = 0xC2;
             sndBuffer[1] = Convert.ToByte(cboxblock.Text, 10);
-            sndBuffer[2] = Convert.ToByte( tmp1 & 0xFF);
-            sndBuffer[3] = Convert.ToByte((tmp1 / 0x100) & 0xFF);
-            sndBuffer[4] = Convert.ToByte((tmp1 / 0x10000) & 0xFF);
-            sndBuffer[5] = Convert.ToByte((tmp1 / 0x1000000)& 0xFF);
+            sndBuffer[2] = Convert.ToByte( value & 0xFF);
+            sndBuffer[3] = Convert.ToByte((value / 0x100) & 0xFF);
+            sndBuffer[4] = Convert.ToByte((value / 0x10000) & 0xFF);
+            sndBuffer[5] = Convert.ToByte((value / 0x1000000)& 0xFF);
             sndBuffer[6] = Convert.ToByte(cmbtransfer.Text, 10);
             sndBufferLen = 7;
             Link882.sendCmd882( cmdCode.PICC_VALUE, sndBuffer, sndBufferLen );
@@ -587,8 +587,8 @@ namespace Super882
             // else) and does not rebuild the ASCII boxes from the text it was just given.
             if (DontExecuteTextChange == 0)
             {
-                int tmp3 = 0;
-                char[] tmp2;
+                int position = 0;
+                char[] chars;
                 
                 int bytecount;
                 int arraylen;
@@ -608,16 +608,16 @@ namespace Super882
                 
                     for(int i = 0; i < arraylen; i++)
                     {
-                        bytemsg[i] = Convert.ToByte(txthex.Text.Substring(tmp3, 2), 16);
-                        tmp3 += 2;
+                        bytemsg[i] = Convert.ToByte(txthex.Text.Substring(position, 2), 16);
+                        position += 2;
                     }
 
-                    tmp2 = new char[arraylen];
+                    chars = new char[arraylen];
 
-                    AE.GetChars( bytemsg, 0, arraylen, tmp2, 0);
+                    AE.GetChars( bytemsg, 0, arraylen, chars, 0);
 
                     txtascii2.Text = "";
-                    foreach (char c in tmp2)
+                    foreach (char c in chars)
                     {
                         txtascii2.Text = txtascii2.Text + Convert.ToString(c);
                     }
@@ -654,17 +654,17 @@ namespace Super882
             if (DontExecuteTextChange2 == 0)
             {
                 System.Text.ASCIIEncoding AE = new System.Text.ASCIIEncoding();
-                byte[] tmp2;
+                byte[] bytes;
                 int bytecount;
                 bytecount = AE.GetByteCount(txtascii.Text);
 
-                tmp2 = new byte[bytecount];
+                bytes = new byte[bytecount];
 
-                AE.GetBytes(txtascii.Text, 0, bytecount, tmp2, 0);
+                AE.GetBytes(txtascii.Text, 0, bytecount, bytes, 0);
                 txtcount.Text = Convert.ToString(AE.GetByteCount(txtascii.Text));
 
                 txtascii2.Text = "";
-                foreach (byte b in tmp2)
+                foreach (byte b in bytes)
                 {
                     if (b < 16)
                         txtascii2.Text = txtascii2.Text + "0" + Convert.ToString(b, 16).ToUpper();
@@ -690,7 +690,7 @@ namespace Super882
          private void button24_Click(object sender, EventArgs e)
         {
             System.Text.ASCIIEncoding AE = new System.Text.ASCIIEncoding();
-            int tmp3 = 0;
+            int position = 0;
 
             int bytecount;
             int arraylen;
@@ -705,31 +705,31 @@ namespace Super882
 
                 for(int i = 0; i < arraylen; i++)
                 {
-                    bytemsg[i] = Convert.ToByte(txthex.Text.Substring(tmp3, 2), 16);
-                    tmp3 += 2;
+                    bytemsg[i] = Convert.ToByte(txthex.Text.Substring(position, 2), 16);
+                    position += 2;
                 }
 
-                int tmp1, tmp2, tmp4, tmp5, tmp6, tmp7, tmp8;
+                int value, invertedValue, valueCopy, address, invertedAddress, addressCopy, invertedAddressCopy;
 
                 // Value block layout is value (4 bytes, low byte first), the inverted value, the
                 // value again, then address, inverted address, address, inverted address. For 100
                 // that is 64000000 9BFFFFFF 64000000 00FF00FF. A byte 3 of 0x80 or more wraps the
                 // int negative, and the inverted copy wraps the same way, so the comparison still
                 // holds.
-                tmp1 = bytemsg[0] + bytemsg[1] * 0x100 + bytemsg[2] * 0x10000 + bytemsg[3] *0x1000000;
-                tmp2 = (bytemsg[4] ^ 0xFF) + ((bytemsg[5] ^ 0xFF) * 0x100) + ((bytemsg[6] ^ 0xFF) * 0x10000) + ((bytemsg[7] ^ 0xFF) * 0x1000000) ;
-                tmp4 = bytemsg[8] + bytemsg[9] * 0x100 + bytemsg[10] * 0x10000 + bytemsg[11] *0x1000000;
-                tmp5 = bytemsg[12] ;
-                tmp6 = bytemsg[13] ^ 0xFF;
-                tmp7 = bytemsg[14];
-                tmp8 = bytemsg[15] ^ 0xFF;
+                value = bytemsg[0] + bytemsg[1] * 0x100 + bytemsg[2] * 0x10000 + bytemsg[3] *0x1000000;
+                invertedValue = (bytemsg[4] ^ 0xFF) + ((bytemsg[5] ^ 0xFF) * 0x100) + ((bytemsg[6] ^ 0xFF) * 0x10000) + ((bytemsg[7] ^ 0xFF) * 0x1000000) ;
+                valueCopy = bytemsg[8] + bytemsg[9] * 0x100 + bytemsg[10] * 0x10000 + bytemsg[11] *0x1000000;
+                address = bytemsg[12] ;
+                invertedAddress = bytemsg[13] ^ 0xFF;
+                addressCopy = bytemsg[14];
+                invertedAddressCopy = bytemsg[15] ^ 0xFF;
 
                 // All three value copies and all four address bytes must agree after un-inverting.
                 // Fewer than 16 bytes of hex throws on the bytemsg index and shows the same
                 // message from the catch.
-                if ((tmp1 == tmp2) && (tmp1 == tmp4) && (tmp5 == tmp6) && (tmp5 == tmp7) && (tmp5 == tmp8))
+                if ((value == invertedValue) && (value == valueCopy) && (address == invertedAddress) && (address == addressCopy) && (address == invertedAddressCopy))
                 {
-                    txtval.Text = Convert.ToString(tmp1);
+                    txtval.Text = Convert.ToString(value);
                 }
                 else
                 {
@@ -748,21 +748,21 @@ namespace Super882
         {
             try
             {
-                int tmp3;
+                int value;
                 System.Text.ASCIIEncoding AE = new System.Text.ASCIIEncoding();
                 byte[] bytemsg = new Byte[16];
-                tmp3 = Convert.ToInt32(txtval.Text);
+                value = Convert.ToInt32(txtval.Text);
 
                 // The shifts are arithmetic, so a negative value keeps its two's-complement bytes,
                 // e.g. -1 gives FFFFFFFF 00000000 FFFFFFFF.
-                bytemsg[0] = Convert.ToByte(tmp3 & 0xFF);
-                bytemsg[1] = Convert.ToByte((tmp3 >> 8) & 0xFF);
-                bytemsg[2] = Convert.ToByte((tmp3 >> 16) & 0xFF);
-                bytemsg[3] = Convert.ToByte((tmp3 >> 24) & 0xFF);
-                bytemsg[4] = Convert.ToByte((tmp3 & 0xFF) ^ 0xFF);
-                bytemsg[5] = Convert.ToByte(((tmp3 >> 8) & 0xFF) ^ 0xFF);
-                bytemsg[6] = Convert.ToByte(((tmp3 >> 16) & 0xFF) ^ 0xFF);
-                bytemsg[7] = Convert.ToByte(((tmp3 >> 24) & 0xFF) ^ 0xFF);
+                bytemsg[0] = Convert.ToByte(value & 0xFF);
+                bytemsg[1] = Convert.ToByte((value >> 8) & 0xFF);
+                bytemsg[2] = Convert.ToByte((value >> 16) & 0xFF);
+                bytemsg[3] = Convert.ToByte((value >> 24) & 0xFF);
+                bytemsg[4] = Convert.ToByte((value & 0xFF) ^ 0xFF);
+                bytemsg[5] = Convert.ToByte(((value >> 8) & 0xFF) ^ 0xFF);
+                bytemsg[6] = Convert.ToByte(((value >> 16) & 0xFF) ^ 0xFF);
+                bytemsg[7] = Convert.ToByte(((value >> 24) & 0xFF) ^ 0xFF);
                 bytemsg[8] = bytemsg[0];
                 bytemsg[9] = bytemsg[1];
                 bytemsg[10] = bytemsg[2];
