@@ -567,8 +567,8 @@ namespace Super882
             Button lSender = (Button)sender;
 
             // Both payload bytes are zero.
-            sndBuffer[0] = Convert.ToByte("00", 10);
-            sndBuffer[1] = Convert.ToByte("00", 10);
+            sndBuffer[0] = 0x00;
+            sndBuffer[1] = 0x00;
 
             sndBufferLen = 2;
 
@@ -585,7 +585,6 @@ namespace Super882
             {
                 // The whole buffer is passed on, not just cs_rcvBufferLen bytes.
                 frmMain.CoRMain.formContactless.setMifReadData(Link882.cs_rcvBuffer);
-                string str = Encoding.ASCII.GetString(Link882.cs_rcvBuffer);
                 textBox2.Text = Utility.DecodeAsciil(Link882.cs_rcvBuffer, Link882.cs_rcvBufferLen);
             }
 
